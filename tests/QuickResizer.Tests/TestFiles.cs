@@ -19,6 +19,25 @@ namespace QuickResizer.Tests
                 Path.GetTempPath(), "QuickResizer.Tests", Guid.NewGuid().ToString("N"))).FullName;
         }
 
+        /// <summary>
+        /// Copies the stand-in for Windows' file associations (stubs/registry) into a folder of
+        /// the test's own and returns it, for MONO_REGISTRY_PATH.
+        /// </summary>
+        public static string CopyRegistryStub()
+        {
+            string source = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registry");
+            string destination = NewFolder();
+
+            foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
+            {
+                string copy = destination + file.Substring(source.Length);
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+
+            return destination;
+        }
+
         public static void WriteConfiguration(string path, string subFolder, params string[] resizers)
         {
             File.WriteAllText(path, "<Configuration><Resizers>" + String.Concat(resizers) +
