@@ -112,11 +112,11 @@ namespace QuickResizer
 
         private void SetFormFields()
         {
-            // Reads by key i, so the loaded keys are expected to run 0 to Count-1. Presets beyond
-            // the three form rows are ignored.
-            for (int i = 0; i < resizers.Count; i++)
+            // Each row shows the preset whose key is that row's index, where there is one. Presets
+            // beyond the three form rows are ignored.
+            for (int i = 0; i < controlRows.Count; i++)
             {
-                if (controlRows.Count > i)
+                if (resizers.ContainsKey(i))
                 {
                     controlRows[i].ShowCheckBox.Checked = resizers[i].Show;
                     controlRows[i].NameTextBox.Text = resizers[i].Name;

@@ -130,16 +130,12 @@ namespace QuickResizer
 
             writer.WriteStartElement("Resizers");
 
-            // The written index is this running count, not resizerItem.Index. The file therefore
-            // always numbers entries 0, 1, 2 in enumeration order.
-            int index = 0;
-
             foreach (ResizerItem resizerItem in this.Values)
             {
                 writer.WriteStartElement("Resizer");
 
                 writer.WriteStartAttribute("", "index", "");
-                writer.WriteString(index.ToString());
+                writer.WriteString(resizerItem.Index.ToString());
                 writer.WriteEndAttribute();
 
                 writer.WriteStartAttribute("", "name", "");
@@ -167,8 +163,6 @@ namespace QuickResizer
                 writer.WriteEndAttribute();
 
                 writer.WriteEndElement();
-
-                index++;
             }
 
             writer.WriteEndElement();

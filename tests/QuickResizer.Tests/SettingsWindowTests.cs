@@ -84,6 +84,28 @@ namespace QuickResizer.Tests
         }
 
         [Fact]
+        public void APresetSavedBelowAnEmptyRowKeepsItsRow()
+        {
+            using (var form = new Configuration())
+            {
+                form.Show();
+                Fill(form, 1, true, "Medium", "500", "400", "", "");
+                Assert.Equal(SavedMessage, ClickSave(form));
+            }
+
+            var saved = new Resizers();
+            saved.LoadFromConfiguration();
+            Assert.Equal(new[] { 1 }, saved.Keys);
+            Assert.Equal("Medium", saved[1].Name);
+
+            using (var form = new Configuration())
+            {
+                Assert.Equal(new[] { "False", "", "", "", "", "" }, Row(form, 0));
+                Assert.Equal(new[] { "True", "Medium", "500", "400", "", "" }, Row(form, 1));
+            }
+        }
+
+        [Fact]
         public void SaveWithANonNumericWidthShowsItsMessageAndWritesNothing()
         {
             using (var form = new Configuration())
