@@ -30,9 +30,9 @@ namespace QuickResizer
                 // matters when the output path equals the source.
                 currentImage.Dispose();
 
-                string newFileName = destinationDirectoryPath + "\\" +
+                string newFileName = Path.Combine(destinationDirectoryPath,
                     resizer.Prefix + fileNameWithoutExtension + resizer.Suffix +
-                    fileInfo.Extension;
+                    fileInfo.Extension);
 
                 resizedImage.Save(newFileName);
                 resizedImage.Dispose();
@@ -47,7 +47,7 @@ namespace QuickResizer
             // An empty subfolder writes beside the original.
             if (!String.IsNullOrWhiteSpace(subFolder))
             {
-                path += "\\" + subFolder;
+                path = Path.Combine(path, subFolder);
             }
 
             if (!Directory.Exists(path))
