@@ -41,6 +41,30 @@ namespace QuickResizer.Tests
             AssertSize(Path.Combine(resized, "s_small_sm.png"), 300, 200);
         }
 
+        [Fact]
+        public void UninstallRemovesEveryPresetsVerbAndStartsMsiexecOnlyWithACode()
+        {
+            TestFiles.WriteConfiguration(Path.Combine(folder, "configuration.xml"), "",
+                TestFiles.Resizer(0, "Small", true, 400, 300, "", ""),
+                TestFiles.Resizer(2, "Large", false, 1600, 1200, "", ""));
+            string registry = TestFiles.CopyRegistryStub();
+            string[] shells = Array.ConvertAll(new[] { "jpegfile", "giffile", "pngfile" },
+                fileClass => Path.Combine(registry, "ClassesRoot", fileClass, "shell"));
+
+            // The verbs as the program writes them in Mono's registry: a folder per key.
+            foreach (string shell in shells)
+            {
+                Directory.CreateDirectory(Path.Combine(shell, "resizer0", "command"));
+                Directory.CreateDirectory(Path.Combine(shell, "resizer2", "command"));
+            }
+
+            Assert.Equal("", Run(registry, "/u").Item2);
+            Assert.All(shells, shell => Assert.Equal(2, Directory.GetDirectories(shell).Length));
+
+            Assert.Contains("msiexec: /x {CODE-1}", Run(registry, "/u={CODE-1}").Item2);
+            Assert.All(shells, shell => Assert.Empty(Directory.GetDirectories(shell)));
+        }
+
         private static string MakeImage(string folder, string name, int width, int height,
             ImageFormat format)
         {
