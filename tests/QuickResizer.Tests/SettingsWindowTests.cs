@@ -64,6 +64,9 @@ namespace QuickResizer.Tests
 
                 ((CheckBox)form.Controls["show1"]).Checked = false;
                 Assert.Equal(SavedMessage, ClickSave(form));
+
+                ((Button)form.Controls["CloseButton"]).PerformClick();
+                Assert.True(form.IsDisposed);
             }
 
             foreach (string fileClass in FileClasses)
