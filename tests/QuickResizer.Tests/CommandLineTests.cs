@@ -48,7 +48,7 @@ namespace QuickResizer.Tests
                 TestFiles.Resizer(0, "Small", true, 400, 300, "", ""),
                 TestFiles.Resizer(2, "Large", false, 1600, 1200, "", ""));
             string registry = TestFiles.CopyRegistryStub();
-            string[] shells = Array.ConvertAll(new[] { "jpegfile", "giffile", "pngfile" },
+            string[] shells = Array.ConvertAll(TestFiles.FileClasses,
                 fileClass => Path.Combine(registry, "ClassesRoot", fileClass, "shell"));
 
             // The verbs as the program writes them in Mono's registry: a folder per key.

@@ -11,7 +11,6 @@ namespace QuickResizer.Tests
     public class SettingsWindowTests
     {
         private const string SavedMessage = "Configuration data saved successfully!";
-        private static readonly string[] FileClasses = { "jpegfile", "giffile", "pngfile" };
 
         static SettingsWindowTests()
         {
@@ -23,7 +22,7 @@ namespace QuickResizer.Tests
         {
             File.Delete(TestFiles.ConfigurationPath);
 
-            foreach (string fileClass in FileClasses)
+            foreach (string fileClass in TestFiles.FileClasses)
             {
                 RegistryKey shell = Registry.ClassesRoot.OpenSubKey(fileClass + "\\shell", true);
 
@@ -69,7 +68,7 @@ namespace QuickResizer.Tests
                 Assert.True(form.IsDisposed);
             }
 
-            foreach (string fileClass in FileClasses)
+            foreach (string fileClass in TestFiles.FileClasses)
             {
                 RegistryKey verb = Verb(fileClass, 0);
                 Assert.Equal("Resize To ...Small", verb.GetValue(""));
@@ -122,7 +121,7 @@ namespace QuickResizer.Tests
             }
 
             Assert.False(File.Exists(TestFiles.ConfigurationPath));
-            Assert.All(FileClasses, fileClass => Assert.Null(Verb(fileClass, 0)));
+            Assert.All(TestFiles.FileClasses, fileClass => Assert.Null(Verb(fileClass, 0)));
         }
 
         private static RegistryKey Verb(string fileClass, int index)

@@ -10,6 +10,11 @@ namespace QuickResizer.Tests
 {
     static class TestFiles
     {
+        /// <summary>
+        /// The file type classes that stubs/registry gives .jpg, .gif and .png.
+        /// </summary>
+        public static readonly string[] FileClasses = { "jpegfile", "giffile", "pngfile" };
+
         public static readonly string ConfigurationPath =
             Path.Combine(Application.StartupPath, "configuration.xml");
 
