@@ -26,6 +26,8 @@ namespace QuickResizer
                 Image currentImage = Image.FromFile(fileInfo.FullName);
 
                 Image resizedImage = ResizeImage(currentImage, resizer.Width, resizer.Height);
+                // Read before Dispose: the output is saved in the source's format, not PNG.
+                var imageFormat = currentImage.RawFormat;
                 // Disposed before saving because Image.FromFile holds the source file open. This
                 // matters when the output path equals the source.
                 currentImage.Dispose();
@@ -34,7 +36,7 @@ namespace QuickResizer
                     resizer.Prefix + fileNameWithoutExtension + resizer.Suffix +
                     fileInfo.Extension);
 
-                resizedImage.Save(newFileName);
+                resizedImage.Save(newFileName, imageFormat);
                 resizedImage.Dispose();
             }
         }
@@ -95,6 +97,7 @@ namespace QuickResizer
             Graphics graphic = Graphics.FromImage(resizedBitmap);
             graphic.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBilinear;
             graphic.DrawImage(bitmap, 0, 0, resizedBitmap.Width, resizedBitmap.Height);
+            graphic.Dispose();
 
             bitmap.Dispose();
 

@@ -68,7 +68,8 @@ namespace QuickResizer
 
             if (extensionKey != null)
             {
-                string value = extensionKey.GetValue("").ToString();
+                string value = Convert.ToString(extensionKey.GetValue(""));
+                extensionKey.Close();
 
                 if (!String.IsNullOrWhiteSpace(value))
                 {
@@ -112,6 +113,10 @@ namespace QuickResizer
                 commandKey.SetValue("", "\"" + Application.ExecutablePath + "\"" +
                     " \"" + resizerIndex.ToString() + "\"" +
                     " \"%1\"");
+
+                commandKey.Close();
+                resizerKey.Close();
+                imageShellKey.Close();
             }
         }
 
@@ -125,6 +130,11 @@ namespace QuickResizer
                 imageShellKey.GetSubKeyNames().Contains(resizerKeyName))
             {
                 imageShellKey.DeleteSubKeyTree(resizerKeyName);
+            }
+
+            if (imageShellKey != null)
+            {
+                imageShellKey.Close();
             }
         }
 

@@ -30,15 +30,15 @@ namespace QuickResizer.Tests
             string photos = Directory.CreateDirectory(Path.Combine(folder, "photos")).FullName;
             string land = MakeImage(photos, "land.png", 1000, 500, ImageFormat.Png);
             string port = MakeImage(photos, "port.jpg", 600, 900, ImageFormat.Jpeg);
-            string small = MakeImage(photos, "small.png", 300, 200, ImageFormat.Png);
+            string small = MakeImage(photos, "small.gif", 300, 200, ImageFormat.Gif);
 
             Assert.Equal(0, Run(null, "1", land, Path.Combine(photos, "none.png"), port, small).Item1);
 
             string resized = Path.Combine(photos, "resized");
             Assert.Equal(3, Directory.GetFiles(resized).Length);
-            AssertSize(Path.Combine(resized, "s_land_sm.png"), 600, 300);
-            AssertSize(Path.Combine(resized, "s_port_sm.jpg"), 400, 600);
-            AssertSize(Path.Combine(resized, "s_small_sm.png"), 300, 200);
+            AssertImage(Path.Combine(resized, "s_land_sm.png"), 600, 300, ImageFormat.Png);
+            AssertImage(Path.Combine(resized, "s_port_sm.jpg"), 400, 600, ImageFormat.Jpeg);
+            AssertImage(Path.Combine(resized, "s_small_sm.gif"), 300, 200, ImageFormat.Gif);
         }
 
         [Fact]
@@ -78,11 +78,12 @@ namespace QuickResizer.Tests
             return path;
         }
 
-        private static void AssertSize(string path, int width, int height)
+        private static void AssertImage(string path, int width, int height, ImageFormat format)
         {
             using (Image image = Image.FromFile(path))
             {
                 Assert.Equal(new Size(width, height), image.Size);
+                Assert.Equal(format, image.RawFormat);
             }
         }
 

@@ -108,6 +108,31 @@ namespace QuickResizer.Tests
         }
 
         [Fact]
+        public void SaveSkipsAnExtensionWhoseKeyNamesNoFileTypeClass()
+        {
+            RegistryKey gif = Registry.ClassesRoot.OpenSubKey(".gif", true);
+            gif.DeleteValue("");
+
+            try
+            {
+                using (var form = new Configuration())
+                {
+                    form.Show();
+                    Fill(form, 0, true, "Small", "400", "300", "", "");
+                    Assert.Equal(SavedMessage, ClickSave(form));
+                }
+
+                Assert.NotNull(Verb("jpegfile", 0));
+                Assert.Null(Verb("giffile", 0));
+                Assert.NotNull(Verb("pngfile", 0));
+            }
+            finally
+            {
+                gif.SetValue("", "giffile");
+            }
+        }
+
+        [Fact]
         public void SaveWithANonNumericWidthShowsItsMessageAndWritesNothing()
         {
             using (var form = new Configuration())
